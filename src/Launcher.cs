@@ -13,6 +13,9 @@ namespace Launcher
         [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         static extern IntPtr CreateMutex(IntPtr lpMutexAttributes, bool bInitialOwner, string lpName);
 
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool CloseHandle(IntPtr hObject);
+
         /// <summary>
         /// Keys must stay 0 to 8 in this order. The stored Resolution value is the list position
         /// (SelectedIndex), not the key, so inserting an entry in the middle shifts every saved
@@ -86,6 +89,7 @@ namespace Launcher
             }
             catch (Exception ex)
             {
+                CloseHandle(mutex);
                 MessageBox.Show($"Error executing main.exe: {ex.Message}", "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
