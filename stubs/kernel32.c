@@ -1,7 +1,8 @@
 /*
  * Stand-in for the two kernel32.dll calls that Debian's Mono lacks: CreateMutex and CloseHandle,
- * used by the launcher's Play button. Mono maps kernel32.dll to its own process (see /etc/mono/config), so
- * this library is preloaded (LD_PRELOAD) into the Mono process for the lookup to find it.
+ * used by the launcher's Play button. Mono maps kernel32.dll to its own process (see
+ * /etc/mono/config), so this library is preloaded (LD_PRELOAD) into the Mono process for the
+ * lookup to find it.
  * A named POSIX semaphore stands for the named mutex: an existing one is opened, else created.
  * Built with: gcc -shared -fPIC -o libkernel32.so kernel32.c
  */
