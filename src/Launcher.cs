@@ -34,7 +34,7 @@ namespace Launcher
             { 8, "1920x1080" }
         };
 
-        public static IDictionary<string, string> m_Languagues = new Dictionary<string, string>
+        public static IDictionary<string, string> m_Languages = new Dictionary<string, string>
         {
             { "ENG", "English" },
             { "POR", "Portuguese" },
@@ -51,7 +51,7 @@ namespace Launcher
             cbResolution.DisplayMember = "Value";
             cbResolution.ValueMember = "Key";
 
-            cbLanguage.DataSource = new BindingSource(m_Languagues, null);
+            cbLanguage.DataSource = new BindingSource(m_Languages, null);
             cbLanguage.DisplayMember = "Value";
             cbLanguage.ValueMember = "Key";
         }
@@ -121,7 +121,7 @@ namespace Launcher
                         // Upper-casing lets the "Eng" default match the "ENG" key. The launcher
                         // itself writes the upper-case key back.
                         string langKey = langValue.ToString().ToUpper();
-                        if (m_Languagues.ContainsKey(langKey))
+                        if (m_Languages.ContainsKey(langKey))
                         {
                             cbLanguage.SelectedValue = langKey;
                         }
