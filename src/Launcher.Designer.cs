@@ -34,7 +34,7 @@ namespace Launcher
             this.chkMusic = new System.Windows.Forms.CheckBox();
             this.chkSound = new System.Windows.Forms.CheckBox();
             this.tbVolume = new System.Windows.Forms.TrackBar();
-            this.cbWindowMode = new System.Windows.Forms.CheckBox();
+            this.chkWindowMode = new System.Windows.Forms.CheckBox();
             this.gbVideo = new System.Windows.Forms.GroupBox();
             this.gbAudio = new System.Windows.Forms.GroupBox();
             this.cbLanguage = new System.Windows.Forms.ComboBox();
@@ -97,19 +97,19 @@ namespace Launcher
             this.tbVolume.Size = new System.Drawing.Size(190, 45);
             this.tbVolume.TabIndex = 4;
             // 
-            // cbWindowMode
+            // chkWindowMode
             // 
-            this.cbWindowMode.AutoSize = true;
-            this.cbWindowMode.Location = new System.Drawing.Point(10, 63);
-            this.cbWindowMode.Name = "cbWindowMode";
-            this.cbWindowMode.Size = new System.Drawing.Size(107, 20);
-            this.cbWindowMode.TabIndex = 5;
-            this.cbWindowMode.Text = "Window Mode";
-            this.cbWindowMode.UseVisualStyleBackColor = true;
+            this.chkWindowMode.AutoSize = true;
+            this.chkWindowMode.Location = new System.Drawing.Point(10, 63);
+            this.chkWindowMode.Name = "chkWindowMode";
+            this.chkWindowMode.Size = new System.Drawing.Size(107, 20);
+            this.chkWindowMode.TabIndex = 5;
+            this.chkWindowMode.Text = "Window Mode";
+            this.chkWindowMode.UseVisualStyleBackColor = true;
             // 
             // gbVideo
             // 
-            this.gbVideo.Controls.Add(this.cbWindowMode);
+            this.gbVideo.Controls.Add(this.chkWindowMode);
             this.gbVideo.Controls.Add(this.cbResolution);
             this.gbVideo.Location = new System.Drawing.Point(12, 12);
             this.gbVideo.Name = "gbVideo";
@@ -182,7 +182,7 @@ namespace Launcher
         private System.Windows.Forms.CheckBox chkMusic;
         private System.Windows.Forms.CheckBox chkSound;
         private System.Windows.Forms.TrackBar tbVolume;
-        private System.Windows.Forms.CheckBox cbWindowMode;
+        private System.Windows.Forms.CheckBox chkWindowMode;
         private System.Windows.Forms.GroupBox gbVideo;
         private System.Windows.Forms.GroupBox gbAudio;
         private System.Windows.Forms.ComboBox cbLanguage;

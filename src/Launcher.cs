@@ -169,7 +169,7 @@ namespace Launcher
                     if (windowModeValue != null)
                     {
                         int windowMode = (int)windowModeValue;
-                        cbWindowMode.Checked = windowMode > 0;
+                        chkWindowMode.Checked = windowMode > 0;
                     }
                 }
                 else
@@ -235,7 +235,7 @@ namespace Launcher
                     key.SetValue("VolumeLevel", volumeLevel, RegistryValueKind.DWord);
 
                     // WindowMode (DWORD)
-                    int windowMode = cbWindowMode.Checked ? 1 : 0;
+                    int windowMode = chkWindowMode.Checked ? 1 : 0;
                     key.SetValue("WindowMode", windowMode, RegistryValueKind.DWord);
                 }
                 else

@@ -46,7 +46,7 @@ namespace Launcher.Tests
                 Assert.Equal(1, key.GetValue("WindowMode"));
 
                 Assert.Equal("640x480", Find<ComboBox>(form, "cbResolution").Text);
-                Assert.True(Find<CheckBox>(form, "cbWindowMode").Checked);
+                Assert.True(Find<CheckBox>(form, "chkWindowMode").Checked);
                 Assert.Equal(9, Find<TrackBar>(form, "tbVolume").Value);
                 Assert.True(Find<CheckBox>(form, "chkMusic").Checked);
                 Assert.True(Find<CheckBox>(form, "chkSound").Checked);
@@ -119,7 +119,7 @@ namespace Launcher.Tests
                 Find<ComboBox>(form, "cbLanguage").SelectedValue = "SPN";
                 Find<TrackBar>(form, "tbVolume").Value = 5;
                 Find<CheckBox>(form, "chkMusic").Checked = false;
-                Find<CheckBox>(form, "cbWindowMode").Checked = false;
+                Find<CheckBox>(form, "chkWindowMode").Checked = false;
 
                 Find<Button>(form, "btnRun").PerformClick();
 
