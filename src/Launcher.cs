@@ -159,9 +159,8 @@ namespace Launcher
                     if (volumeValue != null)
                     {
                         int volume = (int)volumeValue;
-                        // The range 0 to 9 matches the TrackBar Maximum; anything else falls back
-                        // to 0.
-                        tbVolume.Value = (volume >= 0 && volume <= 9) ? volume : 0;
+                        // A value outside 0 to the TrackBar Maximum falls back to 0.
+                        tbVolume.Value = (volume >= 0 && volume <= tbVolume.Maximum) ? volume : 0;
                     }
 
                     // Load Window Mode
